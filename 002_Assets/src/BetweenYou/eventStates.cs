@@ -1,0 +1,12 @@
+using UnityEngine;
+
+// which of the world's events have happened (1) or not (0); kept with a saved game
+public class eventStates : MonoBehaviour {
+	public int[] @event = new int[50];
+
+	public void loadEventStates() {
+		@event = PlayerPrefsX.GetIntArray("events");
+	}
+
+	public void Main() {}
+}

@@ -1,0 +1,41 @@
+// Stand-in for PlayerPrefsX, the community script that keeps bools, vectors and arrays in PlayerPrefs: a
+// component, and the static calls the scripts make, each value kept as one PlayerPrefs string or int.
+using System;
+using System.Globalization;
+using System.Text;
+using UnityEngine;
+
+public class PlayerPrefsX : MonoBehaviour
+{
+	static string Floats(params float[] f)
+	{
+		return string.Join(" ", Array.ConvertAll(f, x => x.ToString("R", CultureInfo.InvariantCulture)));
+	}
+
+	public static void SetBool(string name, bool value) { PlayerPrefs.SetInt(name, value ? 1 : 0); }
+	public static bool GetBool(string name) { return PlayerPrefs.GetInt(name) == 1; }
+
+	public static void SetVector3(string key, Vector3 v) { PlayerPrefs.SetString(key, Floats(v.x, v.y, v.z)); }
+	public static void SetQuaternion(string key, Quaternion q) { PlayerPrefs.SetString(key, Floats(q.x, q.y, q.z, q.w)); }
+
+	public static void SetBoolArray(string key, bool[] values)
+	{
+		PlayerPrefs.SetString(key, new string(Array.ConvertAll(values, b => b ? '1' : '0')));
+	}
+
+	public static void SetIntArray(string key, int[] values)
+	{
+		PlayerPrefs.SetString(key, string.Join(" ", values));
+	}
+
+	public static int[] GetIntArray(string key)
+	{
+		string s = PlayerPrefs.GetString(key);
+		return s == "" ? new int[0] : Array.ConvertAll(s.Split(' '), x => int.Parse(x, CultureInfo.InvariantCulture));
+	}
+
+	public static void SetStringArray(string key, string[] values)
+	{
+		PlayerPrefs.SetString(key, values.Length + ":" + string.Join(" ", Array.ConvertAll(values, s => Convert.ToBase64String(Encoding.UTF8.GetBytes(s ?? "")))));
+	}
+}
