@@ -52,7 +52,7 @@ public static partial class Levels
 
 	static void Player()
 	{
-		player = Obj("PLAYER", 50, 1, 1150)
+		player = Obj("PLAYER", 50, 1, 1190)
 			.Add<Rigidbody>(r => r.isKinematic = true)
 			.Add<Collider>(c => c.size = new Vector3(0.6f, 1.5f, 0.6f))
 			.Add<CharacterMotor>().Add<FPSInputController>().Add<SimpleSmoothMouseLook>()

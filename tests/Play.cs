@@ -20,6 +20,14 @@ public class Play
 		Start = Game.Output();
 	}
 
+	// a new game in Cachiche, its first frame run
+	public static Play NewGame()
+	{
+		Play play = new Play();
+		play.Run("click newGame", "wait 0.1");
+		return play;
+	}
+
 	// runs the commands, returns every line they printed
 	public List<string> Run(params string[] commands)
 	{

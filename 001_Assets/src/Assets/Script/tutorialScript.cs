@@ -18,17 +18,23 @@ public class tutorialScript : MonoBehaviour {
 	}
 
 	public void Update() {
+		//the lowest new request wins; asking again for the message on screen keeps it there
+		int next = -1;
 		for (int i = 0; i < tryShow.Length; i++) {
 			if (tryShow[i]) {
 				tryShow[i] = false;
-				for (int n = 0; n < isShowing.Length; n++) isShowing[n] = false;
-				showing = i;
-				text = tutText[i];
-				isShowing[i] = true;
-				hasShown[i] = true;
-				displayingText = true;
-				hideTime = Time.time + showTime;
+				if (displayingText && i == showing) hideTime = Time.time + showTime;
+				else if (next < 0) next = i;
 			}
+		}
+		if (next >= 0) {
+			for (int n = 0; n < isShowing.Length; n++) isShowing[n] = false;
+			showing = next;
+			text = tutText[next];
+			isShowing[next] = true;
+			hasShown[next] = true;
+			displayingText = true;
+			hideTime = Time.time + showTime;
 		}
 		if (displayingText && (Time.time > hideTime || !isShowing[showing])) {
 			isShowing[showing] = false;

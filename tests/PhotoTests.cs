@@ -1,0 +1,83 @@
+// Taking photos, the photo album, exporting and deleting photos.
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class PhotoTests
+{
+	[Fact]
+	public void APhotoOfTheBrujoIsAGhostPictureSavedAsJpeg()
+	{
+		Play play = Play.NewGame();
+		var lines = play.Run("look brujoMiguel", "press Fire1");
+		Assert.Contains("sound photoGhostSound ghost", lines);
+		Assert.Contains("screen: [goodPic]", lines);
+		byte[] jpeg = File.ReadAllBytes(play.File("cameraTemp/photo1.jpg"));
+		Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
+		Assert.Contains("label deleteAll: Delete All (1/50)", play.Run("press Escape", "wait 0.1"));
+	}
+
+	[Fact]
+	public void APhotoOfNothingIsEmpty()
+	{
+		var lines = Play.NewGame().Run("look house01", "press Fire1");
+		Assert.Contains("sound photoEmptySound empty", lines);
+		Assert.Contains("screen: [badPic]", lines);
+	}
+
+	[Fact]
+	public void AtFiftyPhotosTheCameraRefuses()
+	{
+		Play play = Play.NewGame();
+		for (int i = 0; i < 50; i++) play.Run("press Fire1", "wait 1");
+		var lines = play.Run("press Fire1");
+		Assert.Contains(lines, l => l.StartsWith("sound sorrier"));
+		Assert.Contains("screen: " + Play.Tutorial.tutText[5], lines);
+		Assert.Equal(50, Play.MS.photoNum);
+		Assert.False(File.Exists(play.File("cameraTemp/photo51.jpg")));
+	}
+
+	[Fact]
+	public void TheAlbumWrapsAround()
+	{
+		Play play = Play.NewGame();
+		play.Run("press Fire1", "wait 1", "press Fire1", "press Escape", "wait 0.1");
+		Assert.Equal(2, Play.MS.showPhoto);
+		play.Run("press right");
+		Assert.Equal(1, Play.MS.showPhoto);
+		play.Run("click arrowLeft");
+		Assert.Equal(2, Play.MS.showPhoto);
+		play.Run("press Escape");
+		Assert.Equal(0, Play.MS.state);
+	}
+
+	[Fact]
+	public void ExportCopiesTheShownPhotoToTheNextFreeNumber()
+	{
+		Play play = Play.NewGame();
+		play.Run("press Fire1", "wait 1", "press Escape", "click expPhoto", "click expPhoto");
+		byte[] photo = File.ReadAllBytes(play.File("cameraTemp/photo1.jpg"));
+		Assert.Equal(photo, File.ReadAllBytes(play.File("export/photo1.jpg")));
+		Assert.Equal(photo, File.ReadAllBytes(play.File("export/photo2.jpg")));
+	}
+
+	[Fact]
+	public void DeletingRenumbersTheLaterPhotosAndDeleteAllEmptiesTheCamera()
+	{
+		Play play = Play.NewGame();
+		play.Run("look tree01", "press Fire1", "wait 1", "look brujoMiguel", "press Fire1", "wait 1", "press Fire1", "wait 1");
+		byte[] third = File.ReadAllBytes(play.File("cameraTemp/photo3.jpg"));
+		play.Run("press Escape", "press right", "press right");
+		Assert.Equal(2, Play.MS.showPhoto);
+		var lines = play.Run("click deleteThis", "wait 0.1");
+		Assert.Contains("label deleteAll: Delete All (2/50)", lines);
+		Assert.Equal(third, File.ReadAllBytes(play.File("cameraTemp/photo2.jpg")));
+		Assert.False(File.Exists(play.File("cameraTemp/photo3.jpg")));
+
+		play.Run("click deleteAll");
+		Assert.EndsWith(" active", play.Where("deleteWarning"));
+		Assert.Contains("label deleteAll: Delete All (0/50)", play.Run("click deleteYes", "wait 0.1"));
+		Assert.Empty(Directory.GetFiles(play.File("cameraTemp")));
+		Assert.Equal("photo(Clone) gone", play.Where("photo(Clone)"));
+	}
+}
