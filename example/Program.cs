@@ -58,15 +58,21 @@ public class Game
 			case "goto":
 			case "look":
 			case "put":
-				GameObject what = Named(verb == "put" ? args[0] : "PLAYER"), where = Named(args[verb == "put" ? 1 : 0]);
-				if (what == null || where == null) return new[] { "no " + (what == null ? args[0] : args[args.Length - 1]) };
+				GameObject what = verb == "put" ? null : Named("PLAYER"), where = null;
+				for (int i = verb == "put" ? 1 : 0; i < args.Length && where == null; i++)
+				{
+					if (verb == "put") what = Named(string.Join(" ", args.Take(i)));
+					where = what != null ? Named(string.Join(" ", args.Skip(i))) : null;
+				}
+				if (where == null) return new[] { "no " + string.Join(" ", args) };
 				what.transform.position = verb == "look" ? LookFrom(where) : where.transform.position;
 				Frames(1, new KeyCode[0]);
 				break;
 			case "where":
-				GameObject go = Named(args[0]);
-				if (go == null) return new[] { args[0] + " gone" };
-				return new[] { args[0] + " at " + go.transform.position + (go.activeInHierarchy ? " active" : " inactive") };
+				string name = string.Join(" ", args);
+				GameObject go = Named(name);
+				if (go == null) return new[] { name + " gone" };
+				return new[] { name + " at " + go.transform.position + (go.activeInHierarchy ? " active" : " inactive") };
 			default:
 				return new[] { "unknown command " + verb };
 		}

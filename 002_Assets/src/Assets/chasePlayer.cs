@@ -206,6 +206,7 @@ public class chasePlayer : MonoBehaviour
 							}
 							ES.@event[38] = 1;
 							UnityEngine.Object.Destroy(gameObject);
+							return;
 						}
 					}
 					else

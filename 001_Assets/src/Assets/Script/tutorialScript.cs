@@ -23,7 +23,10 @@ public class tutorialScript : MonoBehaviour {
 		for (int i = 0; i < tryShow.Length; i++) {
 			if (tryShow[i]) {
 				tryShow[i] = false;
-				if (displayingText && i == showing) hideTime = Time.time + showTime;
+				if (displayingText && i == showing) {
+					text = tutText[i];
+					hideTime = Time.time + showTime;
+				}
 				else if (next < 0) next = i;
 			}
 		}
