@@ -177,6 +177,10 @@ public static partial class Levels
 			p.GetComponent<myRoutine>().inter = ip;
 			Obj(ChatCams[i], 0, 1.5f, 1.5f, p);
 		}
+		GameObject tourist = GameObject.Find("europeTourist"), boy = GameObject.Find("soccerBoy");
+		tourist.GetComponent<myRoutine>().target = new[] { Obj("euroWalk1", -20, 0, 1045).transform, Obj("euroWalk2", -35, 0, 1045).transform };
+		boy.GetComponent<myRoutine>().hand = Obj("soccerBoyHand", 0, 1, 0.3f, boy).Add<Renderer>(r => r.enabled = false).transform;
+		boy.GetComponent<myRoutine>().handBk = Obj("soccerBoyHandBk", 0, 1, 0.3f, boy).Add<Renderer>(r => r.enabled = false).transform;
 		Obj("PCinsideRest", -10, 1, 955);
 		Obj("PCoutsideRest", -10, 1, 985);
 	}

@@ -117,6 +117,34 @@ public class myRoutine : MonoBehaviour {
 	public bool shownPalm = false;
 	public eventStates ES;
 	//	END FOR performGESURES
+	//	The routine's frame: the taxi carries out a ride to its exit, a townsperson walks its waypoints and shows its palm
+	public void Update(){
+		if(taxiExit_center != null){	//	Only the taxi holds the exits
+			if(state != 0 && endFade == 0){	//	A destination was chosen: the menu ends and the ride begins
+				main.unpause();
+				endFade = Time.time + fadeTime;
+			}
+			else if(state != 0 && Time.time > endFade){	//	The ride is over: out at the exit (0 center, 1 other side, 2 devil, 3 laguna, 4 retreat, 5 skeledog, 6 south side)
+				Transform[] exits = {taxiExit_center, taxiExit_otherSide, taxiExit_devil, taxiExit_laguna, taxiExit_retreat, taxiExit_skeledog, taxiExit_southSide};
+				int exit = whereExit;
+				if(state == 5) exit = 0;
+				else if(state == 3 || state == 12) exit = 1;
+				else if(state == 9) exit = 2;
+				else if(state == 10) exit = 3;
+				else if(state == 11) exit = 4;
+				PC.position = exits[exit].position;
+				taxiExitSound.audio.Play();
+				charCam.camera.enabled = false;
+				main.taxiCam.gameObject.SetActive(false);
+				state = 0;
+				endFade = 0;
+			}
+			return;
+		}
+		dist = Vector3.Distance(transform.position, PC.position);
+		if(state == 0 && target.Length > 0 && (!canInt || Vector3.Distance(transform.position, targetPoint) < hitDist)) changeWaypt();
+		if(hand != null) checkPalm();
+	}
 	// FOR SPOOKY GESTURES
 	public void spookGesturer(){	//	This is a "reference gesture" script for the various spooky instances at the lake
 		if(state == 0){	//	If this is the first gesture, a tutorial will pop up
@@ -187,6 +215,7 @@ public class myRoutine : MonoBehaviour {
 		main.particleArea = 0;
 		leaveLake();
 		main.canLake = true;
+		main.doneTrip = true;
 		if(!ambient01.audio.isPlaying) ambient01.audio.Play();
 		if(!ambient02.audio.isPlaying) ambient02.audio.Play();
 		
