@@ -23,6 +23,7 @@ namespace UnityEngine
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static bool building;
+		internal static bool quitting;
 		static string pendingLevel;
 
 		internal static float time, deltaTime, timeScale = 1, realTime;
@@ -30,7 +31,8 @@ namespace UnityEngine
 		internal static HashSet<KeyCode> held = new HashSet<KeyCode>(), wasHeld = new HashSet<KeyCode>();
 
 		public static string GameFolder { get; private set; }
-		public static bool QuitRequested { get; internal set; }
+		// the player closes at the end of the frame in which Application.Quit was called
+		public static bool QuitRequested { get; private set; }
 		public static IEnumerable<GameObject> Objects { get { return world.ToArray(); } }
 		public static IEnumerable<string> Screen { get { return screen.ToArray(); } }
 
@@ -47,7 +49,7 @@ namespace UnityEngine
 			invokes = new List<Invocation>(); coroutines = new List<Coroutine>(); touching.Clear();
 			time = deltaTime = realTime = 0; timeScale = 1; frame = 0;
 			held.Clear(); wasHeld.Clear();
-			pendingLevel = null; QuitRequested = false;
+			pendingLevel = null; QuitRequested = quitting = false;
 			GameFolder = gameFolder;
 			PlayerPrefs.Load();
 			Random.Seed(1000);
@@ -398,6 +400,7 @@ namespace UnityEngine
 			toDestroy.Clear();
 			foreach (Object o in doomed) DestroyNow(o);
 			wasHeld = new HashSet<KeyCode>(held);
+			QuitRequested = quitting;
 			if (pendingLevel != null)
 			{
 				string name = pendingLevel;

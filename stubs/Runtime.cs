@@ -72,7 +72,7 @@ namespace UnityEngine
 		public static string dataPath { get { return Path.Combine(Engine.GameFolder, "Data"); } }
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
 		public static void LoadLevel(string name) { Engine.RequestLevel(name); }
-		public static void Quit() { Engine.Log("quit"); Engine.QuitRequested = true; }
+		public static void Quit() { Engine.Log("quit"); Engine.quitting = true; }
 	}
 
 	public static class Debug

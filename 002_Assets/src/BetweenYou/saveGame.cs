@@ -79,6 +79,63 @@ public class saveGame : MonoBehaviour {
 
 	public int[] photoMeta1D;
 
+	// a continued game: every key saveAll writes goes back into its field, then the photos and the flashlight
+	public void Start () {
+		if (!mainScript.newGame) {
+			PLAYER.transform.position = PlayerPrefsX.GetVector3("PCpos");
+			PLAYER.transform.rotation = PlayerPrefsX.GetQuaternion("PCrot");
+
+			MS.canLake = PlayerPrefsX.GetBool("taxi01");
+			MS.canMed = PlayerPrefsX.GetBool("taxi02");
+			MS.canDevil = PlayerPrefsX.GetBool("taxi03");
+
+			MS.particleArea = PlayerPrefs.GetInt("particles");
+			MS.todoDone = PlayerPrefsX.GetBoolArray("todo");
+			MS.observed = PlayerPrefsX.GetBoolArray("observed");
+			MS.taxiReveal = PlayerPrefsX.GetBoolArray("taxiMap");
+
+			MS.showingPalms = PlayerPrefsX.GetBool("showingPalms");
+			MS.whichMap = PlayerPrefs.GetInt("whichMap");
+
+			MS.myIntro = PlayerPrefsX.GetStringArray("charIntros");
+			MS.brightness = PlayerPrefs.GetInt("brightness");
+
+			RJ.entry = PlayerPrefsX.GetStringArray("entries");
+			RJ.numEntries = PlayerPrefs.GetInt("numEntries");
+			RJ.thoughtWrit = PlayerPrefsX.GetBoolArray("thoughtsWrit");
+			RJ.obsWrit = PlayerPrefsX.GetBoolArray("obsWrit");
+			RJ.items = PlayerPrefsX.GetStringArray("items");
+			RJ.numItems = PlayerPrefs.GetInt("numItems");
+			RJ.futureWrit = PlayerPrefsX.GetIntArray("futuresWrit");
+
+			NH.PS = PlayerPrefsX.GetIntArray("ps");
+			NH.hasPlayed = PlayerPrefsX.GetBoolArray("interviewPlayed");
+
+			TS.hasShown = PlayerPrefsX.GetBoolArray("tutorialShown");
+			TS.tutText = PlayerPrefsX.GetStringArray("tutorialText");
+
+			Vector3 fogPos = MFpos.myX.localPosition;
+			fogPos.x = PlayerPrefs.GetFloat("mapFogPos");
+			MFpos.myX.localPosition = fogPos;
+
+			MS.brujoLoc = PlayerPrefs.GetInt("brujoPos");
+			MS.skeletaxiArrived = PlayerPrefsX.GetBool("skeleTaxi");
+
+			brujoPP.PS = PlayerPrefsX.GetIntArray("brujoPS");
+			europeTouristPP.PS = PlayerPrefsX.GetIntArray("europeTouristPS");
+			storyTellerPP.PS = PlayerPrefsX.GetIntArray("storyTellerPS");
+			barGuyPP.PS = PlayerPrefsX.GetIntArray("barGuyPS");
+			peruvianTouristPP.PS = PlayerPrefsX.GetIntArray("peruvianTouristPS");
+			nursePP.PS = PlayerPrefsX.GetIntArray("nursePS");
+			soccerBoyPP.PS = PlayerPrefsX.GetIntArray("soccerBoyPS");
+			daughterWitchPP.PS = PlayerPrefsX.GetIntArray("daughterWitchPS");
+			barGirlPP.PS = PlayerPrefsX.GetIntArray("barGirlPS");
+
+			photoMeta1D = PlayerPrefsX.GetIntArray("photoMeta");
+			StartCoroutine(waitASec());
+		}
+	}
+
 	public void Update () {
 
 	}
