@@ -50,11 +50,7 @@ static class Build
 
 	public static GameObject Tagged(this GameObject go, string tag) { go.tag = tag; return go; }
 
-	public static GameObject Off(this GameObject go) { go.SetActive(false); return go; }
-
 	public static GameObject Prefab(this GameObject go) { Engine.MakePrefab(go); return go; }
-
-	public static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 
 	public static Transform T(string name) { return GameObject.Find(name).transform; }
 

@@ -186,9 +186,9 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying;
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		internal bool playing;
+		public void Play() { playing = true; }
+		public void Stop() { playing = false; }
 	}
 
 	public class Texture2D : Texture
