@@ -12,7 +12,8 @@ public class SaveTests
 	{
 		Play first = Play.NewGame();
 		first.Run("wait 1", "look brujoMiguel", "press Fire1", "wait 1", "look palmera", "press Fire1", "wait 1", "goto hitSpot", "press -",
-			"look brujoMiguel", "press e", "wait 0.1", "click continue", "goto taxiReturn_center", "wait 3.1", "press Escape", "click quit");
+			"look brujoMiguel", "press e", "wait 0.1", "click continue", "look thief", "wait 2.7", "goto historicalReenactment", "goto skelebox",
+			"wait 0.5", "goto skeleTaxiAppear", "goto taxiReturn_center", "wait 3.1", "press Escape", "click quit");
 		bool[] todo = Play.MS.todoDone;
 		int entries = Play.Get<realJournal>("mainScriptObject").numEntries;
 		float fog = Fog.localPosition.x;
@@ -33,7 +34,9 @@ public class SaveTests
 		Assert.Contains("\nEl Brujo: Have a kid tell you about the palm with seven heads.\n", Play.Get<realJournal>("mainScriptObject").entry);
 		Assert.Equal(fog, Fog.localPosition.x);
 		Assert.Equal(2, Play.MS.photoNum);
-		Assert.Equal("flashlightHold", GameObject.Find("flashlight").transform.parent.gameObject.name);
+		Assert.Equal("thief gone", second.Where("thief"));
+		Assert.Equal("withKids gone", second.Where("withKids"));
+		Assert.EndsWith(" active", second.Where("skeleTaxi"));
 		Assert.Contains("label phrase: People tell evil stories, stories about sacrifices.  I hear it all around here.", second.Run("look brujoMiguel", "press e", "wait 0.1"));
 		Assert.Contains("label phrase: Instead of photos of my head, you should go find the palmera, it has seven.", second.Run("press right"));
 

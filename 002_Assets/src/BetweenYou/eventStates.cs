@@ -4,6 +4,11 @@ using UnityEngine;
 public class eventStates : MonoBehaviour {
 	public int[] @event = new int[50];
 
+	//a continued game has its events back before any script's Start reads them
+	public void Awake() {
+		if (!mainScript.newGame) loadEventStates();
+	}
+
 	public void loadEventStates() {
 		@event = PlayerPrefsX.GetIntArray("events");
 	}

@@ -145,6 +145,7 @@ public class saveGame : MonoBehaviour {
 
 		pickFlash.pickup();
 		ES.loadEventStates();
+		if (MS.skeletaxiArrived) skeleTaxiDo.skeleTaxiAppear();
 
 		for (int i = 1; i < MS.MAXPHOTO; i++) {
 			if(File.Exists(Application.dataPath + MS.dirTemp + i + ".jpg")) {
