@@ -64,4 +64,12 @@ public class InterfaceTests
 		Assert.Contains(controls, play.Run("press h"));
 		Assert.DoesNotContain(controls, play.Run("wait 6"));
 	}
+
+	[Fact]
+	public void AStepAskedForOnceIsSeenWhileTheReminderIsDue()
+	{
+		Play play = Play.NewGame();
+		play.Run("wait 62", "press =");
+		Assert.Contains("screen: Brightness: 6", play.Run("wait 1"));
+	}
 }

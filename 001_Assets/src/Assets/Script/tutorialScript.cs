@@ -12,22 +12,26 @@ public class tutorialScript : MonoBehaviour {
 	public float showTime = 5;
 	public float hideTime;
 	public GUIStyle tutGUI;
+	bool[] askedBefore = new bool[81];	//asked for on the last frame
 
 	public void Awake() {
 		loadTexts();
 	}
 
 	public void Update() {
-		//the lowest new request wins; asking again for the message on screen keeps it there
+		//the lowest new request wins; asking again for the message on screen keeps it there; a request
+		//repeated from the last frame (a reminder) only shows its message when nothing else is showing
 		int next = -1;
 		for (int i = 0; i < tryShow.Length; i++) {
+			bool repeated = askedBefore[i];
+			askedBefore[i] = tryShow[i];
 			if (tryShow[i]) {
 				tryShow[i] = false;
 				if (displayingText && i == showing) {
 					text = tutText[i];
 					hideTime = Time.time + showTime;
 				}
-				else if (next < 0) next = i;
+				else if (next < 0 && (!repeated || !displayingText)) next = i;
 			}
 		}
 		if (next >= 0) {
