@@ -29,6 +29,9 @@ public class TaxiTests
 		play.Run("click goLagunaTaxi", "wait 5.1");
 		Assert.StartsWith("PLAYER at (-700.0, 1.0, 100.0)", play.Where("PLAYER"));
 		Assert.True(Play.MS.canMed);
+		Assert.Contains(play.Run("wait 3", "press Tab"), l => l.EndsWith(" and 33% of maps of outside of town uncovered\\n"));
+		Assert.EndsWith(" active", play.Where("map02"));
+		play.Run("press Fire1");
 		play.Run("goto getInTaxi_laguna", "click goRetreatTaxi", "wait 5.1");
 		Assert.StartsWith("PLAYER at (1000.0, 1.0, 400.0)", play.Where("PLAYER"));
 		Assert.True(Play.MS.canDevil);

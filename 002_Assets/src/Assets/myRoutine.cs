@@ -213,6 +213,7 @@ public class myRoutine : MonoBehaviour {
 		Destroy(getInTaxi_original.gameObject);
 		state = 3;
 		main.particleArea = 0;
+		main.whichMap = 0;
 		leaveLake();
 		main.canLake = true;
 		main.doneTrip = true;
@@ -235,6 +236,7 @@ public class myRoutine : MonoBehaviour {
 		state = 5;
 		getInTaxi_centerAFTER.gameObject.SetActive(true);
 		main.particleArea = 0;
+		main.whichMap = 0;
 		leaveLake();
 		
 		if(main.brujoLoc != 1){
@@ -251,6 +253,7 @@ public class myRoutine : MonoBehaviour {
 	public void taxiToOtherSideAFTER(){
 		state = 12;
 		main.particleArea = 0;
+		main.whichMap = 0;
 		leaveLake();
 		
 		main.canLake = true;
@@ -271,6 +274,8 @@ public class myRoutine : MonoBehaviour {
 	public void taxiToDevil(){
 		state = 9;
 		main.particleArea = 2;
+		main.whichMap = 3;
+		main.hasVisited[3] = 1;
 		ambient01.audio.Stop();
 		ambient02.audio.Stop();
 		leaveLake();
@@ -278,6 +283,8 @@ public class myRoutine : MonoBehaviour {
 	public void taxiToLaguna(){
 		state = 10;
 		main.particleArea = 1;
+		main.whichMap = 1;
+		main.hasVisited[1] = 1;
 		main.bugBlow.particleSystem.Play();
 		if(backImagesLake != null) backImagesLake.gameObject.SetActive(true);
 		
@@ -288,6 +295,8 @@ public class myRoutine : MonoBehaviour {
 	public void taxiToRetreat(){
 		state = 11;
 		main.particleArea = 0;
+		main.whichMap = 2;
+		main.hasVisited[2] = 1;
 		leaveLake();
 		main.canDevil = true;
 		ambient01.audio.Stop();
