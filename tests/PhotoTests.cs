@@ -65,16 +65,15 @@ public class PhotoTests
 	public void DeletingRenumbersTheLaterPhotosAndDeleteAllEmptiesTheCamera()
 	{
 		Play play = Play.NewGame();
-		play.Run("look tree01", "press Fire1", "wait 1", "look brujoMiguel", "press Fire1", "wait 1", "press Fire1", "wait 1");
-		byte[] third = File.ReadAllBytes(play.File("cameraTemp/photo3.jpg"));
-		play.Run("press Escape", "press right", "press right");
+		play.Run("look tree01", "press Fire1", "wait 1", "look brujoMiguel", "press Fire1", "wait 1", "look palmera", "press Fire1", "wait 1", "look house01");
+		for (int i = 3; i < 50; i++) play.Run("press Fire1", "wait 1");
+		play.Run("press Escape", "click arrowRight", "click arrowRight");
 		Assert.Equal(2, Play.MS.showPhoto);
-		var lines = play.Run("click deleteThis", "wait 0.1");
-		Assert.Contains("label deleteAll: Delete All (2/50)", lines);
-		Assert.Equal(third, File.ReadAllBytes(play.File("cameraTemp/photo2.jpg")));
-		Assert.False(File.Exists(play.File("cameraTemp/photo3.jpg")));
+		Assert.Contains("label deleteAll: Delete All (49/50)", play.Run("click deleteThis", "wait 0.1"));
+		Assert.False(File.Exists(play.File("cameraTemp/photo50.jpg")));
+		Assert.Contains("label phrase: Have a kid tell you about the palm with seven heads.", play.Run("click continue", "look brujoMiguel", "press e", "wait 0.1"));
 
-		play.Run("click deleteAll");
+		play.Run("click continue", "press Fire1", "wait 1", "press Escape", "click deleteAll");
 		Assert.EndsWith(" active", play.Where("deleteWarning"));
 		Assert.Contains("label deleteAll: Delete All (0/50)", play.Run("click deleteYes", "wait 0.1"));
 		Assert.Empty(Directory.GetFiles(play.File("cameraTemp")));

@@ -832,7 +832,7 @@ public class mainScript : MonoBehaviour {
 			
 			if(GameObject.Find("photo(clone)")==null)
 			{
-				for(int i=0; i<MAXPHOTO; i++)
+				for(int i=0; i<=MAXPHOTO; i++)
 				{
 					Destroy(photoTex[i]);
 					System.IO.File.Delete((Application.dataPath+dirTemp+i)+".jpg");
