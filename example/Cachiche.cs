@@ -200,10 +200,13 @@ public static partial class Levels
 			.Add<soundInitiate>(si => { si.sound = Clips("knock", 2); si.toPlay = si.GetComponent<AudioSource>(); });
 		Obj("spookedGesture", 30, 0, 1200).Box(2, 2, 2).Add<interactPerson>(ip => ip.whatDo = 17);
 		int[] more = { 1, 2, 7, 11, 12, 13, 16, 18, 20, 21 };
+		// the signs share the name signRead; six have a marker of their own at their middle, for look and goto
+		string[] markers = { "nicheRun", null, null, "dock", "dockList", "dockRecord", "spiritualTree", null, null, "medico" };
 		for (int i = 0; i < more.Length; i++)
 		{
 			int whatDo = more[i];
-			Obj("signRead", -75 - 15 * i, 0, 1200).Box(1, 2, 0.2f).Sound().Add<interactPerson>(ip => ip.whatDo = whatDo);
+			GameObject sign = Obj("signRead", -75 - 15 * i, 0, 1200).Box(1, 2, 0.2f).Sound().Add<interactPerson>(ip => ip.whatDo = whatDo);
+			if (markers[i] != null) Obj(markers[i], 0, 1, 0, sign);
 		}
 		GameObject music01 = Obj("restMusic01", -10, 2, 990).Sound("restMusic01", 60), music02 = Obj("restMusic02", -10, 2, 990).Sound("restMusic02", 60);
 		Obj("restEnter", -10, 0, 960).Box(1.5f, 2.5f, 0.2f).Sound("door").Add<interactPerson>(ip => { ip.whatDo = 14; ip.ambient01 = music01.transform; ip.ambient02 = music02.transform; });

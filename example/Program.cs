@@ -37,21 +37,25 @@ public class Game
 		switch (verb)
 		{
 			case "press":
-				Frames(1, Keys(args));
-				Frames(1, new KeyCode[0]);
-				break;
 			case "hold":
-				Frames(Count(args[args.Length - 1]), Keys(args.Take(args.Length - 1)));
+				int frames = verb == "press" ? 1 : Count(args.LastOrDefault());
+				List<KeyCode> keys = Keys(verb == "press" ? args : args.Take(args.Length - 1), out string unknown);
+				if (frames < 0) return new[] { "unknown seconds " + args.LastOrDefault() };
+				if (unknown != null) return new[] { "unknown key " + unknown };
+				Frames(frames, keys);
 				Frames(1, new KeyCode[0]);
 				break;
 			case "wait":
-				Frames(Count(args[0]), new KeyCode[0]);
+				frames = Count(args.FirstOrDefault());
+				if (frames < 0) return new[] { "unknown seconds " + args.FirstOrDefault() };
+				Frames(frames, new KeyCode[0]);
 				break;
 			case "click":
 				Frames(1, new KeyCode[0]);
-				GameObject button = GameObject.Find(args[0]);
+				string click = string.Join(" ", args);
+				GameObject button = GameObject.Find(click);
 				string[] target;
-				if (button == null || !Levels.Buttons.TryGetValue(args[0], out target)) return new[] { "no button " + args[0] };
+				if (button == null || !Levels.Buttons.TryGetValue(click, out target)) return new[] { "no button " + click };
 				GameObject.Find(target[0]).SendMessage(target[1]);
 				Frames(1, new KeyCode[0]);
 				break;
@@ -79,16 +83,26 @@ public class Game
 		return new string[0];
 	}
 
+	// frames in that many seconds, or -1 for what is not a number of seconds
 	static int Count(string seconds)
 	{
-		return (int)Math.Ceiling(float.Parse(seconds, CultureInfo.InvariantCulture) / Engine.FrameTime - 1e-4);
+		if (!float.TryParse(seconds, NumberStyles.Float, CultureInfo.InvariantCulture, out float s) || s < 0) return -1;
+		return (int)Math.Ceiling(s / Engine.FrameTime - 1e-4);
 	}
 
-	// KeyCode names (LeftShift, Escape, Mouse0...), Unity key names ("e", "-", "up"...) or the button Fire1
-	static List<KeyCode> Keys(IEnumerable<string> names)
+	// KeyCode names (LeftShift, Escape, H, Mouse0...), Unity key names ("e", "-", "up"...) or the button Fire1;
+	// unknown is the first name that is none of these
+	static List<KeyCode> Keys(IEnumerable<string> names, out string unknown)
 	{
-		return names.Select(n => n == "Fire1" ? KeyCode.Mouse0
-			: n.Length > 1 && Enum.TryParse(n, out KeyCode k) ? k : Input.KeyOf(n)).ToList();
+		List<KeyCode> keys = new List<KeyCode>();
+		unknown = null;
+		foreach (string n in names)
+		{
+			if (n == "Fire1") keys.Add(KeyCode.Mouse0);
+			else if (Enum.IsDefined(typeof(KeyCode), n)) keys.Add(Enum.Parse<KeyCode>(n));
+			else try { keys.Add(Input.KeyOf(n)); } catch (ArgumentException) { unknown = unknown ?? n; }
+		}
+		return keys;
 	}
 
 	static void Frames(int n, List<KeyCode> keys)

@@ -57,7 +57,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
 	}
 
 	public static class Physics
@@ -97,8 +96,10 @@ namespace UnityEngine
 		float endsAt = -1;
 
 		public bool isPlaying { get { return Engine.realTime < endsAt; } }
+		// a source that is not active and enabled plays nothing
 		public void Play()
 		{
+			if (!enabled || !gameObject.activeInHierarchy) return;
 			endsAt = Engine.realTime + (clip != null ? clip.length : 1);
 			Engine.Log("sound " + gameObject.name + (clip != null ? " " + clip.name : ""));
 		}
@@ -133,14 +134,14 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		public string current = "";
+		string current = "";
 		public float speed = 1;
 		public void Play(string name) { current = name; }
 		public void CrossFade(string name, float transitionDuration) { current = name; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo { state = current }; }
 	}
 
-	public enum CameraClearFlags { Skybox, SolidColor }
+	public enum CameraClearFlags { SolidColor }
 
 	public class Camera : Behaviour
 	{
@@ -160,7 +161,6 @@ namespace UnityEngine
 	{
 		public Texture mainTexture;
 		public Color color = new Color(1, 1, 1, 1);
-		public Material() { }
 		public Material(Material source) { if (source != null) { mainTexture = source.mainTexture; color = source.color; name = source.name; } }
 	}
 

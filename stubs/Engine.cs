@@ -306,7 +306,7 @@ namespace UnityEngine
 			foreach (Collider col in Colliders())
 			{
 				float t = col.Enter(start, end);
-				if (t > 0 && t <= 1 && t < best) { best = t; hit.collider = col; hit.point = start + (end - start) * t; }
+				if (t > 0 && t <= 1 && t < best) { best = t; hit.collider = col; }
 			}
 			return hit.collider != null;
 		}

@@ -58,7 +58,6 @@ namespace UnityEngine
 
 		public Transform transform { get { return tr; } }
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return activeSelfField; } }
 		public bool activeInHierarchy { get { return activeSelfField && (tr.parentField == null || tr.parentField.gameObject.activeInHierarchy); } }
 
 		public void SetActive(bool value)
@@ -120,7 +119,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		internal bool awoken, started;
 
 		public Component GetComponent(Type t) { return gameObject.GetComponent(t); }
@@ -148,7 +146,6 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
-		public void StartCoroutine(string methodName) { Engine.Send(gameObject, methodName, this); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 

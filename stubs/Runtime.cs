@@ -29,10 +29,9 @@ namespace UnityEngine
 			{ "space", KeyCode.Space }, { "tab", KeyCode.Tab }, { "escape", KeyCode.Escape }, { "return", KeyCode.Return },
 			{ "-", KeyCode.Minus }, { "=", KeyCode.Equals }, { "+", KeyCode.Plus },
 			{ "up", KeyCode.UpArrow }, { "down", KeyCode.DownArrow }, { "left", KeyCode.LeftArrow }, { "right", KeyCode.RightArrow },
-			{ "left shift", KeyCode.LeftShift }, { "left ctrl", KeyCode.LeftControl },
 		};
 
-		// a key by its Unity name ("e", "escape", "-", "up", "left shift"...)
+		// a key by its Unity name ("e", "escape", "-", "up"...)
 		public static KeyCode KeyOf(string name)
 		{
 			if (names.TryGetValue(name, out KeyCode k)) return k;
@@ -55,7 +54,7 @@ namespace UnityEngine
 		public static float GetAxis(string axis) { return 0; }
 	}
 
-	public enum CursorMode { Auto, ForceSoftware }
+	public enum CursorMode { }
 
 	public static class Screen
 	{

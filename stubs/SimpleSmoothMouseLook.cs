@@ -7,6 +7,5 @@ public class SimpleSmoothMouseLook : MonoBehaviour
 	public Vector2 clampInDegrees = new Vector2(360, 180);
 	public Vector2 sensitivity = new Vector2(2, 2);
 	public Vector2 smoothing = new Vector2(3, 3);
-	public Vector2 targetDirection;
 	public Vector2 targetCharacterDirection;
 }

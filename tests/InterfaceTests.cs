@@ -61,7 +61,7 @@ public class InterfaceTests
 	{
 		Play play = Play.NewGame();
 		string controls = "screen: " + Play.Tutorial.tutText[70];
-		Assert.Contains(controls, play.Run("press h"));
+		Assert.Contains(controls, play.Run("press H"));
 		Assert.DoesNotContain(controls, play.Run("wait 6"));
 	}
 

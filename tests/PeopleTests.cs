@@ -44,6 +44,7 @@ public class PeopleTests
 		Assert.Contains("screen: Poster 1 of 12.", play.Run("look pamphletDesc", "press e"));
 		Assert.Contains("screen: Account of the earthquake, 1 of 11.", play.Run("look palmer", "press e"));
 		Assert.Contains("screen: The fishing shed.", play.Run("look spookedGesture", "press e"));
+		Assert.Contains("screen: The dock.", play.Run("look dock", "press e"));
 	}
 
 	[Fact]

@@ -11,13 +11,12 @@ public class Play
 {
 	public readonly string Folder;
 	public readonly Game Game;
-	public readonly List<string> Start;
 
 	public Play(string folder = null)
 	{
 		Folder = folder ?? Path.Combine(Path.GetTempPath(), "heads-" + Guid.NewGuid().ToString("N"));
 		Game = new Game(Folder);
-		Start = Game.Output();
+		Game.Output();	// the start's lines
 	}
 
 	// a new game in Cachiche, its first frame run

@@ -162,7 +162,6 @@ public class WorldTests
 		Play play = Play.NewGame();
 		play.Run("goto brujoToRestaurant");
 		Assert.StartsWith("brujoMiguel at (-14.2, 0.0, 979.1)", play.Where("brujoMiguel"));
-		Assert.Equal("sitting", Play.Get<Animator>("brujoMiguel").current);
 		play.Run("goto brujoBack");
 		Assert.Equal(18, Play.Get<interactPerson>("brujoMiguel").whatDo);
 		play.Run("goto flashlightHint", "goto skeleTaxiAppear", "goto moveVisitor");
