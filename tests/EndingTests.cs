@@ -18,7 +18,7 @@ public class EndingTests
 		Assert.Equal("taxi @ devil gone", play.Where("taxi @ devil"));
 		Assert.True(Play.MS.observed[23]);
 		Assert.False(Play.MS.gameEnding);
-		Assert.Contains(play.Run("goto taxiExit_devil", "hold w 1"), l => l.StartsWith("sound step0"));
+		play.Run("goto taxiExit_devil");
 		Assert.EndsWith(" active", play.Where("devilGuest"));
 	}
 

@@ -6,8 +6,8 @@ public class MenuTests
 {
 	static Play Saved()
 	{
-		Play first = new Play();
-		PlayerPrefsX.SetBool("hasSavedGame", true);
+		Play first = Play.NewGame();
+		first.Run("press Escape", "click quit", "click quitYes");
 		return new Play(first.Folder);
 	}
 
@@ -26,8 +26,8 @@ public class MenuTests
 	{
 		Play play = Saved();
 		Assert.DoesNotContain("level Cachiche", play.Run("click newGame"));
-		Assert.EndsWith("active", play.Where("YesButton"));
-		Assert.EndsWith("active", play.Where("YouSure?"));
+		Assert.EndsWith(" active", play.Where("YesButton"));
+		Assert.EndsWith(" active", play.Where("YouSure?"));
 		play.Run("click NoButton");
 		Assert.EndsWith("inactive", play.Where("NoButton"));
 		Assert.EndsWith("inactive", play.Where("YesButton"));

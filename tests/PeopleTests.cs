@@ -53,6 +53,7 @@ public class PeopleTests
 		Play play = Play.NewGame();
 		Assert.Contains("screen: " + Play.Tutorial.tutText[50], play.Run("look deadMan", "press e"));
 		Assert.True(mainScript.talkedAboutEarthquake);
+		Assert.DoesNotContain("screen: " + Play.Tutorial.tutText[50], play.Run("wait 6", "press e"));
 		play.Run("look tree01", "wait 3");
 		Assert.Equal("deadMan gone", play.Where("deadMan"));
 	}

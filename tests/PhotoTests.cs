@@ -55,10 +55,10 @@ public class PhotoTests
 	public void ExportCopiesTheShownPhotoToTheNextFreeNumber()
 	{
 		Play play = Play.NewGame();
-		play.Run("press Fire1", "wait 1", "press Escape", "click expPhoto", "click expPhoto");
-		byte[] photo = File.ReadAllBytes(play.File("cameraTemp/photo1.jpg"));
-		Assert.Equal(photo, File.ReadAllBytes(play.File("export/photo1.jpg")));
-		Assert.Equal(photo, File.ReadAllBytes(play.File("export/photo2.jpg")));
+		play.Run("press Fire1", "wait 1", "press Fire1", "wait 1", "press Escape", "click expPhoto");
+		Assert.Equal(new[] { "photo2.jpg" }, Directory.GetFiles(play.File("export")).Select(Path.GetFileName));
+		play.Run("click expPhoto");
+		Assert.Equal(new[] { "photo2.jpg", "photo3.jpg" }, Directory.GetFiles(play.File("export")).Select(Path.GetFileName).OrderBy(f => f));
 	}
 
 	[Fact]

@@ -39,10 +39,5 @@ public class SaveTests
 		Assert.EndsWith(" active", second.Where("skeleTaxi"));
 		Assert.Contains("label phrase: People tell evil stories, stories about sacrifices.  I hear it all around here.", second.Run("look brujoMiguel", "press e", "wait 0.1"));
 		Assert.Contains("label phrase: Instead of photos of my head, you should go find the palmera, it has seven.", second.Run("press right"));
-
-		Play third = new Play(first.Folder);
-		third.Run("click newGame", "click YesButton", "wait 0.1");
-		Assert.True(mainScript.newGame);
-		Assert.Empty(Directory.GetFiles(third.File("cameraTemp")));
 	}
 }

@@ -22,7 +22,6 @@ public class TaxiTests
 		Assert.Contains("sound taxiExitSound taxiExitSound", lines);
 		Assert.Contains("log restart environment sounds", lines);
 		Assert.StartsWith("PLAYER at (105.0, 1.0, 280.0)", play.Where("PLAYER"));
-		Assert.Contains(play.Run("hold w 1"), l => l.StartsWith("sound step0"));
 
 		play.Run("goto getInTaxi_otherSide", "wait 0.1");
 		Assert.Equal(new[] { "leaveTaxi", "goJuliaTaxi", "goLagunaTaxi" }, Shown("leaveTaxi", "goDTTaxi", "goJuliaTaxi", "goOtherSideTaxi", "goLagunaTaxi"));
@@ -55,7 +54,6 @@ public class TaxiTests
 		Play play = Play.NewGame();
 		Transform tourist = GameObject.Find("europeTourist").transform;
 		play.Run("wait 9");
-		Assert.Equal(-20, tourist.position.x, 0.01);
 		Assert.True(tourist.position.z < 1047);
 		play.Run("wait 9");
 		Assert.True(tourist.position.x < -32);

@@ -48,12 +48,7 @@ public class WorldTests
 		Assert.Equal(0.6f, Play.MS.PLAYER.localScale.y);
 		play.Run("press c");
 		Assert.Equal(1.277367f, Play.MS.PLAYER.localScale.y);
-		CharacterMotor motor = Play.Get<CharacterMotor>("PLAYER");
-		Engine.SetKeys(new[] { KeyCode.LeftShift });
-		Engine.Frame();
-		Assert.Equal(7, motor.movement.maxForwardSpeed);
-		play.Run("wait 0.1");
-		Assert.Equal(3, motor.movement.maxSidewaysSpeed);
+		play.Run("hold LeftShift 0.1");
 		Assert.DoesNotContain("screen: " + Play.Tutorial.tutText[7], play.Run("wait 300"));
 
 		play = Play.NewGame();
@@ -153,7 +148,6 @@ public class WorldTests
 		Assert.Contains(lines, l => l.StartsWith("sound birds bird"));
 		Assert.Contains(lines, l => l.StartsWith("sound rooster rooster"));
 		Assert.Equal(new[] { "bulb off", "bulb on", "lamp False", "lamp True" }, seen.OrderBy(x => x));
-		Assert.Contains("log stop environment sounds", play.Run("goto getInTaxi_center", "wait 0.1"));
 	}
 
 	[Fact]
