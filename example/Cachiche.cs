@@ -165,8 +165,8 @@ public static partial class Levels
 	{
 		Obj("barGuyBar", -45, 0, 995);
 		Obj("returnCenterSound").Sound("returnCenter");
-		Obj("nurseDevil01", 295, 0, 160);
-		Obj("nurseDevil02", 297, 0, 160);
+		Obj("nurseDevil01", 295, 0, -340);
+		Obj("nurseDevil02", 297, 0, -340);
 		Person("nurseCoworker", 55, 0, 1030).Add<interactPerson>(ip => ip.whatDo = -1);
 		for (int i = 0; i < Townspeople.Length; i++)
 		{

@@ -114,12 +114,12 @@ public static partial class Levels
 	static void Taxis()
 	{
 		string[] exits = { "center", "otherSide", "devil", "laguna", "retreat", "skeledog", "southSide" };
-		float[,] at = { { 0, 1080 }, { 105, 280 }, { 300, 120 }, { -700, 100 }, { 1000, 400 }, { 600, 600 }, { 50, 140 } };
+		float[,] at = { { 0, 1080 }, { 105, 280 }, { 300, -380 }, { -700, -670 }, { 1000, -480 }, { 600, 600 }, { 50, 140 } };
 		GameObject taxi = Obj("taxi 1.0", 5, 0, 1100).Tagged("car").Box(2, 1.5f, 4);
 		foreach (string sound in new[] { "taxiInsideIdle", "taxiInsideDrive", "taxiEnterSound", "taxiExitSound" }) Obj(sound, 0, 0, 0, taxi).Sound(sound, 3);
 		Obj("driverCam", 0, 1.2f, 1, taxi);
 		Obj("taxiWPt10OS", 100, 0, 290);
-		GameObject original = Obj("getInTaxi_original", -690, 0, 90);
+		GameObject original = Obj("getInTaxi_original", -690, 0, -680);
 		GameObject centerAfter = Obj("taxi @ centerAFTER", 10, 0, 1070);
 		GameObject[] exit = new GameObject[exits.Length];
 		for (int i = 0; i < exits.Length; i++) exit[i] = Obj("taxiExit_" + exits[i], at[i, 0], 1, at[i, 1]);
@@ -153,28 +153,28 @@ public static partial class Levels
 	// the Devil's House, its taxi, and the end sequence
 	static void Ending()
 	{
-		Person("devilGuest", 290, 0, 150);
-		Person("visitorDevil", 305, 0, 178);
-		Obj("devilsHousePeople", 300, 0, 175);
-		Obj("taxiDevilEnd", 310, 0, 100);
-		Obj("taxi @ devil", 312, 0, 160).Tagged("car").Add<NavMeshAgent>(a => a.speed = 8).Add<devilTaxi>();
-		Obj("devilsHouse", 300, 0, 170).Box(10, 6, 10, true).Add<enterDevil>(e => e.dis = new[] { T("devilGuest") });
+		Person("devilGuest", 290, 0, -350);
+		Person("visitorDevil", 305, 0, -322);
+		Obj("devilsHousePeople", 300, 0, -325);
+		Obj("taxiDevilEnd", 310, 0, -400);
+		Obj("taxi @ devil", 312, 0, -340).Tagged("car").Add<NavMeshAgent>(a => a.speed = 8).Add<devilTaxi>();
+		Obj("devilsHouse", 300, 0, -330).Box(10, 6, 10, true).Add<enterDevil>(e => e.dis = new[] { T("devilGuest") });
 
-		Obj("endHeadSpace", 300, 2, 165).Add<SmoothLookAt>();
-		Obj("lookEnd", 300, 5, 220);
-		Obj("devilsHouseModel", 300, 30, 180);
-		Obj("devHouses", 320, 30, 180);
-		Obj("fireHouses", 320, 0, 185);
-		GameObject disk = Obj("brujoDiskHolder", 300, 20, 230);
+		Obj("endHeadSpace", 300, 2, -335).Add<SmoothLookAt>();
+		Obj("lookEnd", 300, 5, -280);
+		Obj("devilsHouseModel", 300, 30, -320);
+		Obj("devHouses", 320, 30, -320);
+		Obj("fireHouses", 320, 0, -315);
+		GameObject disk = Obj("brujoDiskHolder", 300, 20, -270);
 		Obj("brujoSunDisc", 0, 0, 0, disk).Add<Renderer>();
-		Obj("brujoSun", 300, 40, 230);
-		Obj("flyThroughView", 300, 10, 90).Add<Renderer>(r => r.enabled = false);
-		Obj("flyThroughBack", 300, 10, 80).Add<Renderer>(r => { r.enabled = false; r.material.color = new Color(0, 0, 0, 0); });
-		GameObject holder = Obj("flythroughHolder", 300, 10, 100).Box(1, 1, 1).Add<Rigidbody>(r => r.isKinematic = true)
+		Obj("brujoSun", 300, 40, -270);
+		Obj("flyThroughView", 300, 10, -410).Add<Renderer>(r => r.enabled = false);
+		Obj("flyThroughBack", 300, 10, -420).Add<Renderer>(r => { r.enabled = false; r.material.color = new Color(0, 0, 0, 0); });
+		GameObject holder = Obj("flythroughHolder", 300, 10, -400).Box(1, 1, 1).Add<Rigidbody>(r => r.isKinematic = true)
 			.Add<Animation>().Sound("flythrough", 60);
 		Obj("endFlyCam", 0, 0, 0, holder).Add<Camera>().Sound("endFly", 60);
-		Obj("gameEnder", 300, 10, 400).Trigger(6).Add<gameEnder>().Add<gameEnderAudioFade>();
-		Obj("endScriptHolder", 300, 0, 170).Sound().Add<endScript>(e =>
+		Obj("gameEnder", 300, 10, -100).Trigger(6).Add<gameEnder>().Add<gameEnderAudioFade>();
+		Obj("endScriptHolder", 300, 0, -330).Sound().Add<endScript>(e =>
 		{
 			e.sound = new[] { new AudioClip("sad", 10), new AudioClip("fam", 10), new AudioClip("sunrise", 20), new AudioClip("flyAway", 30) };
 			e.toPlay = e.GetComponent<AudioSource>();

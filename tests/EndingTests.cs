@@ -32,7 +32,7 @@ public class EndingTests
 		Assert.Contains("sound endScriptHolder sad", lines);
 		Assert.Contains("screen: [fadeOut]", lines);
 		Assert.Contains("sound endScriptHolder fam", play.Run("wait 12"));
-		Assert.StartsWith("playerCam at (300.0, 2.0, 165.0)", play.Where("playerCam"));
+		Assert.StartsWith("playerCam at (300.0, 2.0, -335.0)", play.Where("playerCam"));
 		Assert.Contains("screen: PAUSED", play.Run("press Escape"));
 		play.Run("press Escape", "wait 10");
 		Assert.True(GameObject.Find("devilsHouseModel").transform.position.y < 36);

@@ -23,16 +23,18 @@ public class TaxiTests
 		Assert.Contains("log restart environment sounds", lines);
 		Assert.StartsWith("PLAYER at (105.0, 1.0, 280.0)", play.Where("PLAYER"));
 
-		play.Run("goto getInTaxi_otherSide", "wait 0.1");
+		play.Run("wait 3", "goto getInTaxi_otherSide", "wait 0.1");
 		Assert.Equal(new[] { "leaveTaxi", "goJuliaTaxi", "goLagunaTaxi" }, Shown("leaveTaxi", "goDTTaxi", "goJuliaTaxi", "goOtherSideTaxi", "goLagunaTaxi"));
 		play.Run("click goLagunaTaxi", "wait 5.1");
-		Assert.StartsWith("PLAYER at (-700.0, 1.0, 100.0)", play.Where("PLAYER"));
+		Assert.StartsWith("PLAYER at (-700.0, 1.0, -670.0)", play.Where("PLAYER"));
 		Assert.True(Play.MS.canMed);
-		Assert.Contains(play.Run("wait 3", "press Tab"), l => l.EndsWith(" and 33% of maps of outside of town uncovered\\n"));
+		string map = play.Run("wait 3", "press Tab").Last(l => l.Contains("% of Cachiche map"));
+		Assert.EndsWith(" and 33% of maps of outside of town uncovered\\n", map);
 		Assert.EndsWith(" active", play.Where("map02"));
-		play.Run("press Fire1");
-		play.Run("goto getInTaxi_laguna", "click goRetreatTaxi", "wait 5.1");
-		Assert.StartsWith("PLAYER at (1000.0, 1.0, 400.0)", play.Where("PLAYER"));
+		play.Run("press Fire1", "goto getInTaxi_laguna", "click goOtherSideTaxi", "wait 8.1");
+		Assert.Contains(map, play.Run("press Tab"));
+		play.Run("press Fire1", "goto getInTaxi_laguna", "click goRetreatTaxi", "wait 5.1");
+		Assert.StartsWith("PLAYER at (1000.0, 1.0, -480.0)", play.Where("PLAYER"));
 		Assert.True(Play.MS.canDevil);
 	}
 
