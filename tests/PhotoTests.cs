@@ -14,6 +14,7 @@ public class PhotoTests
 		Assert.Contains("screen: [goodPic]", lines);
 		byte[] jpeg = File.ReadAllBytes(play.File("cameraTemp/photo1.jpg"));
 		Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
+		Assert.Equal(1.5f * 720 / 1280, UnityEngine.GameObject.Find("photo(Clone)").transform.localScale.z, 4);
 		Assert.Contains("label deleteAll: Delete All (1/50)", play.Run("press Escape", "wait 0.1"));
 	}
 

@@ -34,6 +34,7 @@ public class SaveTests
 		Assert.Contains("\nEl Brujo: Have a kid tell you about the palm with seven heads.\n", Play.Get<realJournal>("mainScriptObject").entry);
 		Assert.Equal(fog, Fog.localPosition.x);
 		Assert.Equal(2, Play.MS.photoNum);
+		Assert.Equal(1.5f * 720 / 1280, GameObject.Find("photo(Clone)").transform.localScale.z, 4);
 		Assert.Equal("thief gone", second.Where("thief"));
 		Assert.Equal("withKids gone", second.Where("withKids"));
 		Assert.EndsWith(" active", second.Where("skeleTaxi"));

@@ -146,7 +146,10 @@ public class WorldTests
 			seen.Add(play.Where("houseBulb").EndsWith(" active") ? "bulb on" : "bulb off");
 		}
 		Assert.Contains(lines, l => l.StartsWith("sound birds bird"));
-		Assert.Contains(lines, l => l.StartsWith("sound rooster rooster"));
+		lines.AddRange(play.Run("wait 300"));
+		List<string> crows = lines.Where(l => l.StartsWith("sound rooster rooster")).ToList();
+		Assert.True(crows.Count >= 6);
+		Assert.True(crows.Distinct().Count() > 1);
 		Assert.Equal(new[] { "bulb off", "bulb on", "lamp False", "lamp True" }, seen.OrderBy(x => x));
 	}
 
@@ -187,10 +190,16 @@ public class WorldTests
 	public void ARunnerThrownRocksAndTheFlashlightFindingAShadowPerson()
 	{
 		Play play = Play.NewGame();
+		moveWaypoints waypoints = Play.Get<moveWaypoints>("runnerWaypoint");
+		myRoutine routine = Play.Get<myRoutine>("brujoMiguel");
+		int state = routine.state;
+		waypoints.changeRoutineStateAtEnd = true;
+		waypoints.routine = routine;
 		play.Run("goto runnerWaypoint", "wait 2");
 		Assert.StartsWith("runnerWaypoint at (850.0, 0.0, 1180.0)", play.Where("runnerWaypoint"));
 		play.Run("wait 8");
 		Assert.Equal("runner gone", play.Where("runner"));
+		Assert.Equal(state + 1, routine.state);
 		Assert.Contains("sound thrownRock(Clone) thud", play.Run("look thrower", "wait 4"));
 		play.Run("wait 6");
 		Assert.False(Play.Get<Renderer>("renderCheck").enabled);

@@ -272,7 +272,7 @@ public class takePicture : MonoBehaviour
 				photo = (Transform) Instantiate(photoPref, photoInv.transform.position, photoInv.transform.rotation);
 				photo.transform.parent = photoInv;
 				photo.transform.eulerAngles = new Vector3(90, 270, 0);
-				var divisor = Screen.width/Screen.height;
+				var divisor = (float) Screen.width/Screen.height;
 				var picScale = photo.transform.localScale.z/divisor;
 				var scale = photo.transform.localScale;
 				scale.z = picScale;

@@ -157,7 +157,7 @@ public class saveGame : MonoBehaviour {
 				photo = Instantiate(photoPref, photoInv.transform.position, photoInv.transform.rotation) as Transform;
 				photo.transform.parent = photoInv;
 				photo.transform.eulerAngles = new Vector3(90, 270, 0);
-				int divisor = Screen.width/Screen.height;
+				float divisor = (float) Screen.width/Screen.height;
 				float newZ = photo.transform.localScale.z/divisor;
 				Vector3 scaleChange = photo.transform.localScale;
 				scaleChange.z = newZ;

@@ -18,10 +18,10 @@ public class roosterScript : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		if ((Time.time > nextSound)){
-			betweenSounds = Random.Range(betweenSounds, betweenSounds * 2);
-			nextSound = Time.time + betweenSounds;
+			float wait = Random.Range(betweenSounds, betweenSounds * 2);
+			nextSound = Time.time + wait;
 			int soundChoice = Random.Range(0, numAudio);
-			sound[soundChoice].audio.Play();
+			sound[soundChoice].Play();
 		}
 	}
 

@@ -57,6 +57,7 @@ public class moveWaypoints : MonoBehaviour {
 					anim.CrossFade("walking", 0);
 			}
 		} else {
+			atWaypt = false;
 			if (destroyAtEnd) {
 				if (destroy2ndObject && otherObject != null) {
 					Destroy (otherObject.gameObject);
