@@ -1,10 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using Object = UnityEngine.Object;
-using Array = System.Array;
-using UnityScript.Lang;
-using Boo.Lang;
 
 [System.Serializable]
 public class soundInitiate : MonoBehaviour
@@ -17,10 +12,6 @@ public class soundInitiate : MonoBehaviour
 	public bool lightsOut;
 	public Transform lights;
 	public int whichText;
-
-	public soundInitiate()
-	{
-	}
 
 	public virtual void makeSound()
 	{

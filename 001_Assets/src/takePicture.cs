@@ -1,11 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
-using Object = UnityEngine.Object;
-using Array = System.Array;
-using UnityScript.Lang;
-using Boo.Lang;
 
 [System.Serializable]
 public class takePicture : MonoBehaviour
@@ -51,13 +46,13 @@ public class takePicture : MonoBehaviour
 	public virtual void Start()
 	{
 		hasCam = true;
-		PTreminder = UnityEngine.Time.time + PTwait;
+		PTreminder = Time.time + PTwait;
 	}
 
 	public virtual void Update()
 	{
 		pictureTake = false;
-		if (UnityEngine.Input.GetButtonDown("Fire1") && (MS.state == 0 || MS.whichPause == 5) && hasCam && !MS.gameEnding)
+		if (Input.GetButtonDown("Fire1") && (MS.state == 0 || MS.whichPause == 5) && hasCam && !MS.gameEnding)
 		{
 			pictureTaken = true;
 			if (firstPicture)
@@ -125,12 +120,12 @@ public class takePicture : MonoBehaviour
 			effect03.enabled = false;
 		}
 
-		if (UnityEngine.Input.GetButtonDown("Fire1") && !hasCam)
+		if (Input.GetButtonDown("Fire1") && !hasCam)
 		{
 			sorry.makeSound();
 		}
 
-		if (UnityEngine.Time.time > PTreminder && !pictureTaken)
+		if (Time.time > PTreminder && !pictureTaken)
 		{
 			tutorial.tryShow[6] = true;
 		}
@@ -144,7 +139,7 @@ public class takePicture : MonoBehaviour
 		}
 
 		Debug.DrawLine(this.transform.position, viewDistC.transform.position, Color.green);
-		if (UnityEngine.Physics.Linecast(this.transform.position, viewDistC.transform.position, out hit))
+		if (Physics.Linecast(this.transform.position, viewDistC.transform.position, out hit))
 		{
 			whatObjectType(hit);
 			if (hit.collider.gameObject.tag == "destroyed")
@@ -158,7 +153,7 @@ public class takePicture : MonoBehaviour
 		}
 
 		Debug.DrawLine(this.transform.position, viewDistL.transform.position, Color.green);
-		if (UnityEngine.Physics.Linecast(this.transform.position, viewDistL.transform.position, out hit))
+		if (Physics.Linecast(this.transform.position, viewDistL.transform.position, out hit))
 		{
 			whatObjectType(hit);
 			if (hit.collider.gameObject.tag == "destroyed")
@@ -172,7 +167,7 @@ public class takePicture : MonoBehaviour
 		}
 
 		Debug.DrawLine(this.transform.position, viewDistR.transform.position, Color.green);
-		if (UnityEngine.Physics.Linecast(this.transform.position, viewDistR.transform.position, out hit))
+		if (Physics.Linecast(this.transform.position, viewDistR.transform.position, out hit))
 		{
 			whatObjectType(hit);
 			if (hit.collider.gameObject.tag == "destroyed")
@@ -186,7 +181,7 @@ public class takePicture : MonoBehaviour
 		}
 
 		Debug.DrawLine(this.transform.position, viewDistU.transform.position, Color.green);
-		if (UnityEngine.Physics.Linecast(this.transform.position, viewDistU.transform.position, out hit))
+		if (Physics.Linecast(this.transform.position, viewDistU.transform.position, out hit))
 		{
 			whatObjectType(hit);
 			if (hit.collider.gameObject.tag == "destroyed")
@@ -200,7 +195,7 @@ public class takePicture : MonoBehaviour
 		}
 
 		Debug.DrawLine(this.transform.position, viewDistD.transform.position, Color.green);
-		if (UnityEngine.Physics.Linecast(this.transform.position, viewDistD.transform.position, out hit))
+		if (Physics.Linecast(this.transform.position, viewDistD.transform.position, out hit))
 		{
 			whatObjectType(hit);
 			if (hit.collider.gameObject.tag == "destroyed")
@@ -223,13 +218,13 @@ public class takePicture : MonoBehaviour
 	public virtual IEnumerator OnPostRender()
 	{
 		yield return new WaitForEndOfFrame();
-		if (UnityEngine.Time.timeScale <= 0)
+		if (Time.timeScale <= 0)
 		{
-			nextPhoto = UnityEngine.Time.time + 1;
+			nextPhoto = Time.time + 1;
 		}
 		else
 		{
-			if (UnityEngine.Time.time > nextPhoto && UnityEngine.Input.GetButton("Fire1") && hasCam)
+			if (Time.time > nextPhoto && Input.GetButton("Fire1") && hasCam)
 			{
 				if (MS.whichPause == 5)
 				{
@@ -278,11 +273,11 @@ public class takePicture : MonoBehaviour
 				scale.z = picScale;
 				photo.transform.localScale = scale;
 				photo.renderer.material.mainTexture = MS.photoTex[MS.photoNum];
-				nextPhoto = UnityEngine.Time.time + 1;
+				nextPhoto = Time.time + 1;
 				if (MS.whichPause == 5)
 				{
 					MS.pictureExporting = false;
-					UnityEngine.Time.timeScale = 0;
+					Time.timeScale = 0;
 				}
 
 				savePicture = true;
@@ -293,7 +288,7 @@ public class takePicture : MonoBehaviour
 	public virtual void savePhoto()
 	{
 		var bytes = MS.photoTex[MS.photoNum].EncodeToJPG(100);
-		System.IO.File.WriteAllBytes((UnityEngine.Application.dataPath + MS.dirTemp + MS.photoNum) + ".jpg", bytes);
+		System.IO.File.WriteAllBytes((Application.dataPath + MS.dirTemp + MS.photoNum) + ".jpg", bytes);
 	}
 
 	public virtual void OnGUI()
@@ -338,7 +333,7 @@ public class takePicture : MonoBehaviour
 			narr.objectShown[12] = narr.objectShown[12] + 1;
 			IP = (interactPerson) hit.collider.gameObject.GetComponent("interactPerson");
 			IP.facing = true;
-			if (UnityEngine.Time.time > 900)
+			if (Time.time > 900)
 			{
 				MS.observed[17] = true;
 			}

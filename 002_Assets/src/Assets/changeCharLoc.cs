@@ -36,8 +36,8 @@ public class changeCharLoc : MonoBehaviour
 		}
 		if (myAction == 6 && ES.@event[5] == 1)
 		{
-			UnityEngine.Object.Destroy(myChar.gameObject);
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(myChar.gameObject);
+			Destroy(gameObject);
 		}
 	}
 
@@ -91,7 +91,7 @@ public class changeCharLoc : MonoBehaviour
 					}
 					else
 					{
-						UnityEngine.Object.Destroy(gameObject);
+						Destroy(gameObject);
 					}
 				}
 			}
@@ -119,7 +119,7 @@ public class changeCharLoc : MonoBehaviour
 					myChar.gameObject.SetActive(true);
 					myChar.audio.Play();
 					objectAppears[0].gameObject.SetActive(true);
-					UnityEngine.Object.Destroy(gameObject);
+					Destroy(gameObject);
 				}
 			}
 		}
@@ -131,7 +131,7 @@ public class changeCharLoc : MonoBehaviour
 		{
 			objectAppears[a].gameObject.SetActive(true);
 		}
-		UnityEngine.Object.Destroy(gameObject);
+		Destroy(gameObject);
 		MS.skeletaxiArrived = true;
 	}
 

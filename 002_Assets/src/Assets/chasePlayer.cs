@@ -81,8 +81,8 @@ public class chasePlayer : MonoBehaviour
 		if (concussion != false && ES.@event[38] == 1)
 		{
 			truckBegin.gameObject.SetActive(true);
-			UnityEngine.Object.Destroy(GameObject.Find("soundBox - thiefEncounter"));
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(GameObject.Find("soundBox - thiefEncounter"));
+			Destroy(gameObject);
 		}
 	}
 
@@ -179,7 +179,7 @@ public class chasePlayer : MonoBehaviour
 					agent.SetDestination(RS.transform.position);
 					if (dist < hitDistance)
 					{
-						UnityEngine.Object.Destroy(gameObject);
+						Destroy(gameObject);
 					}
 				}
 				else
@@ -205,7 +205,7 @@ public class chasePlayer : MonoBehaviour
 								truckBegin.gameObject.SetActive(true);
 							}
 							ES.@event[38] = 1;
-							UnityEngine.Object.Destroy(gameObject);
+							Destroy(gameObject);
 							return;
 						}
 					}

@@ -38,8 +38,8 @@ public class devilTaxi : MonoBehaviour
 			if (dist < 1)
 			{
 				MS.observed[23] = true;
-				UnityEngine.Object.Destroy(TDE.gameObject);
-				UnityEngine.Object.Destroy(gameObject);
+				Destroy(TDE.gameObject);
+				Destroy(gameObject);
 			}
 		}
 	}

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class narrativeHolder : MonoBehaviour
@@ -1609,9 +1608,5 @@ public class narrativeHolder : MonoBehaviour
 		barGuy = GameObject.Find("barGuy").transform;
 		MO = GameObject.Find("mainScriptObject").transform;
 		MS = (mainScript)MO.gameObject.GetComponent(typeof(mainScript));
-	}
-
-	public narrativeHolder()
-	{
 	}
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityScript.Lang;
 
 [Serializable]
 public class personPhrases : MonoBehaviour

@@ -55,7 +55,7 @@ public class cameraPickup : MonoBehaviour
 		sorrier.audio.Stop();
 		TP.hasCam = true;
 		cameraDrop.audio.Play();
-		UnityEngine.Object.Destroy(gameObject.transform.parent.gameObject);
+		Destroy(gameObject.transform.parent.gameObject);
 		tutorial.tryShow[1] = true;
 		tutorial.isShowing[0] = false;
 	}
