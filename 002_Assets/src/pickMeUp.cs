@@ -29,7 +29,7 @@ public class pickMeUp : MonoBehaviour {
 		}
 	}
 	public void OnTriggerEnter (Collider other) {
-		if((other.gameObject == PLAYER.gameObject) && !(Time.time <= canPickup)) pickup();
+		if((other.gameObject == PLAYER.gameObject) && Time.time > canPickup) pickup();
 	}
 	public void pickup(){
 		cameraDrop.audio.Play();

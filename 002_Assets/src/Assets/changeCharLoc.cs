@@ -18,7 +18,7 @@ public class changeCharLoc : MonoBehaviour
 
 	public void Start()
 	{
-		if (!(noAnim != false) && myChar != null)
+		if (!noAnim && myChar != null)
 		{
 			anim = (Animator)myChar.gameObject.GetComponent(typeof(Animator));
 		}

@@ -50,9 +50,9 @@ public class chasePlayer : MonoBehaviour
 
 	public void Start()
 	{
-		if (!(hasMechanim != false))
+		if (!hasMechanim)
 		{
-			if (!(noChaseAnimation != false))
+			if (!noChaseAnimation)
 			{
 				meshAnim.animation.Play("stand");
 			}
@@ -62,12 +62,12 @@ public class chasePlayer : MonoBehaviour
 			anim = (Animator)gameObject.GetComponent(typeof(Animator));
 			anim.Play("idle01");
 		}
-		if (addTruck != false)
+		if (addTruck)
 		{
 			truckBegin = GameObject.Find("truckBegin").transform;
 			truckBegin.gameObject.SetActive(false);
 		}
-		if (chaseSomethingElse != false)
+		if (chaseSomethingElse)
 		{
 			agent.SetDestination(somethingElse.transform.position);
 			agent.enabled = false;
@@ -78,7 +78,7 @@ public class chasePlayer : MonoBehaviour
 
 	public void checkSaved()
 	{
-		if (concussion != false && ES.@event[38] == 1)
+		if (concussion && ES.@event[38] == 1)
 		{
 			truckBegin.gameObject.SetActive(true);
 			Destroy(GameObject.Find("soundBox - thiefEncounter"));
@@ -100,7 +100,7 @@ public class chasePlayer : MonoBehaviour
 				agent.SetDestination(PC.transform.position);
 				if (!hasMechanim)
 				{
-					if (!(noChaseAnimation != false))
+					if (!noChaseAnimation)
 					{
 						meshAnim.animation.CrossFade("run");
 					}
@@ -122,18 +122,18 @@ public class chasePlayer : MonoBehaviour
 				if (dist < hitDistance)
 				{
 					mainScript.attacked = true;
-					if (returnAfterAttack != false)
+					if (returnAfterAttack)
 					{
 						state = 2;
 						agent.SetDestination(RS.transform.position);
 						MS.observed[1] = true;
 						tutorial.tutText[75] = "It got bitten by a dog.";
 					}
-					if (concussion != false)
+					if (concussion)
 					{
 						state = 3;
 						concussEnd = Time.time + concussTime;
-						if (attackSound != false)
+						if (attackSound)
 						{
 							audio.Play();
 						}
@@ -156,9 +156,9 @@ public class chasePlayer : MonoBehaviour
 				if (dist > chaseDistance)
 				{
 					agent.SetDestination(transform.position);
-					if (!(hasMechanim != false))
+					if (!hasMechanim)
 					{
-						if (!(noChaseAnimation != false))
+						if (!noChaseAnimation)
 						{
 							meshAnim.animation["stand"].speed = 0.5f;
 							if (!meshAnim.animation.IsPlaying("stand"))
@@ -200,7 +200,7 @@ public class chasePlayer : MonoBehaviour
 							moon2.light.intensity = MS.baseLighting[1];
 							personalLight.light.intensity = MS.baseLighting[6];
 							myLight.light.intensity = 0;
-							if (addTruck != false)
+							if (addTruck)
 							{
 								truckBegin.gameObject.SetActive(true);
 							}
@@ -213,7 +213,7 @@ public class chasePlayer : MonoBehaviour
 					{
 						if (state == 4)
 						{
-							if (!(hasMechanim != false))
+							if (!hasMechanim)
 							{
 								meshAnim.animation["stand"].speed = 0.5f;
 								if (!meshAnim.animation.IsPlaying("stand"))
@@ -248,7 +248,7 @@ public class chasePlayer : MonoBehaviour
 				}
 			}
 		}
-		if (turnOffLights != false)
+		if (turnOffLights)
 		{
 			if (dist < lightsDist)
 			{
@@ -271,7 +271,7 @@ public class chasePlayer : MonoBehaviour
 					myLight.light.intensity = myLight.light.intensity + Time.deltaTime;
 				}
 			}
-			if (dist > lightsDist && approached != false)
+			if (dist > lightsDist && approached)
 			{
 				if (moon1hardshadow.light.intensity < MS.baseLighting[0])
 				{

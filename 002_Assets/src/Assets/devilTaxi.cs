@@ -21,7 +21,7 @@ public class devilTaxi : MonoBehaviour
 
 	public void Update()
 	{
-		if (hasEntered != false)
+		if (hasEntered)
 		{
 			dist = Vector3.Distance(transform.position, PC.transform.position);
 			if (dist < leaveDist)
@@ -32,7 +32,7 @@ public class devilTaxi : MonoBehaviour
 				isDriving = true;
 			}
 		}
-		if (isDriving != false)
+		if (isDriving)
 		{
 			dist = Vector3.Distance(transform.position, TDE.transform.position);
 			if (dist < 1)

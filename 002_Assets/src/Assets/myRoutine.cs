@@ -164,7 +164,7 @@ public class myRoutine : MonoBehaviour {
 	public void checkPalm(){
 		if(main.showingPalms && !shownPalm && dist < intDist){
 			gameObject.tag = "palm";
-			if(inter.facing && Input.GetButton("Fire1") && !(Time.timeScale <= 0.0f)){
+			if(inter.facing && Input.GetButton("Fire1") && Time.timeScale > 0.0f){
 				gameObject.tag = "palm";
 				hand.renderer.enabled = true;
 				handBk.renderer.enabled = true;
