@@ -263,8 +263,7 @@ public class takePicture : MonoBehaviour
 				MS.photoTex[MS.photoNum] = new Texture2D(Screen.width, Screen.height);
 				MS.photoTex[MS.photoNum].ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
 				MS.photoTex[MS.photoNum].Apply();
-				Transform photo = null;
-				photo = (Transform) Instantiate(photoPref, photoInv.transform.position, photoInv.transform.rotation);
+				Transform photo = (Transform) Instantiate(photoPref, photoInv.transform.position, photoInv.transform.rotation);
 				photo.transform.parent = photoInv;
 				photo.transform.eulerAngles = new Vector3(90, 270, 0);
 				var divisor = (float) Screen.width/Screen.height;

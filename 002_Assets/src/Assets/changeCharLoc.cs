@@ -48,9 +48,9 @@ public class changeCharLoc : MonoBehaviour
 			if (other.gameObject.name == "PLAYER")
 			{
 				myChar.transform.position = new Vector3(-14.2216f, 0.004962027f, 979.1219f);
-				var temp_Vector3_2 = myChar.transform.eulerAngles;
-				temp_Vector3_2.y = 0.821579f;
-				myChar.transform.eulerAngles = temp_Vector3_2;
+				var angles = myChar.transform.eulerAngles;
+				angles.y = 0.821579f;
+				myChar.transform.eulerAngles = angles;
 				if (!anim.GetCurrentAnimatorStateInfo(0).IsName("sitting"))
 				{
 					anim.Play("sitting");
@@ -67,9 +67,9 @@ public class changeCharLoc : MonoBehaviour
 				if (other.gameObject.name == "PLAYER")
 				{
 					myChar.transform.position = new Vector3(63.71718f, 0.2618628f, 1147.563f);
-					var temp_Vector3_4 = myChar.transform.eulerAngles;
-					temp_Vector3_4.y = 92.47162f;
-					myChar.transform.eulerAngles = temp_Vector3_4;
+					var angles = myChar.transform.eulerAngles;
+					angles.y = 92.47162f;
+					myChar.transform.eulerAngles = angles;
 					if (!anim.GetCurrentAnimatorStateInfo(0).IsName("standing and looking around"))
 					{
 						anim.Play("standing and looking around");

@@ -221,9 +221,8 @@ public class myRoutine : MonoBehaviour {
 		if(!ambient02.audio.isPlaying) ambient02.audio.Play();
 		
 		brujo.position = new Vector3(105.44f, 0.812f, 293.23f);
-		float pos = 193.6009f;
 		Vector3 brujAngle = brujo.transform.eulerAngles;
-		brujAngle.y = pos;
+		brujAngle.y = 193.6009f;
 		brujo.transform.eulerAngles = brujAngle;
 		if(!brujo.gameObject.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("sitting")) brujo.gameObject.GetComponent<Animator>().Play("sitting");
 
@@ -241,9 +240,8 @@ public class myRoutine : MonoBehaviour {
 		
 		if(main.brujoLoc != 1){
 			brujo.position = new Vector3(-14.2216f, 0.004962027f, 979.1219f);
-			float pos = 0.821579f;
 			Vector3 brujAngle = brujo.transform.eulerAngles;
-			brujAngle.y = pos;
+			brujAngle.y = 0.821579f;
 			brujo.transform.eulerAngles = brujAngle;
 			if(!brujo.gameObject.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("standing and looking around")) brujo.gameObject.GetComponent<Animator>().Play("standing and looking around");
 			
@@ -263,9 +261,8 @@ public class myRoutine : MonoBehaviour {
 		if(main.brujoLoc != 2){
 			brujo.gameObject.GetComponent<Animator>().Play("standing and looking around");
 			brujo.position = new Vector3(105.406f, 0.812f, 291.582f);
-			float pos = 193.6009f;
 			Vector3 brujAngle = brujo.transform.eulerAngles;
-			brujAngle.y = pos;
+			brujAngle.y = 193.6009f;
 			brujo.transform.eulerAngles = brujAngle;
 			
 			main.brujoLoc = 2;

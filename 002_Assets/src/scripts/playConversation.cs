@@ -2102,8 +2102,8 @@ public class playConversation : MonoBehaviour
 			whichConv = 0;//no more conversation here
 			conv.text = " ";
 			convEnded = true;
-			MS.observed [6] = (true);
-			tutorial.tutText [76] = ("It scared some people.");
+			MS.observed [6] = true;
+			tutorial.tutText [76] = "It scared some people.";
 			Destroy(gameObject);
 		}
 

@@ -55,7 +55,6 @@ public class interactPerson : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-        bool goniceon=true;
         dist = Vector3.Distance(transform.position, PC.position);
         if (dist < doDistance && facing)
         {
@@ -275,7 +274,7 @@ public class interactPerson : MonoBehaviour {
             //when play has spoken about earthquake he stops
            else if (whatDo == 6)
            {
-                if(mainScript.talkedAboutEarthquake==goniceon)
+                if(mainScript.talkedAboutEarthquake)
                 {
                     
                     destroyScript DS=(destroyScript)this.gameObject.GetComponent(typeof(destroyScript));

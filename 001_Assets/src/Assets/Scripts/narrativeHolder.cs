@@ -1147,7 +1147,6 @@ public class narrativeHolder : MonoBehaviour
 
 	public virtual string getVerbing()
 	{
-		string str;
 		int num = UnityEngine.Random.Range(0, verbings.Length - 1);
 		if (num == lastVerbing)
 		{
@@ -1157,9 +1156,8 @@ public class narrativeHolder : MonoBehaviour
 		{
 			num = 0;
 		}
-		str = verbings[num];
 		lastVerbing = num;
-		return str;
+		return verbings[num];
 	}
 
 	public virtual void playInterviews()

@@ -8,8 +8,7 @@ public class introScript : MonoBehaviour {
 	public bool instructionsShowing;
 	
 	public void Start () {
-		bool TheBool = true;
-        if (PlayerPrefsX.GetBool("hasSavedGame") != TheBool)
+        if (!PlayerPrefsX.GetBool("hasSavedGame"))
             oldGame.gameObject.SetActive(false);
         youSure.gameObject.SetActive(false);
         NoButton.gameObject.SetActive(false);
@@ -43,8 +42,7 @@ public class introScript : MonoBehaviour {
 	}
 	
 	public void askSure() {
-		bool TheBool = true;
-        if (PlayerPrefsX.GetBool("hasSavedGame") != TheBool) {
+        if (!PlayerPrefsX.GetBool("hasSavedGame")) {
             beginNewGame();
         } else {
             youSure.gameObject.SetActive(true);

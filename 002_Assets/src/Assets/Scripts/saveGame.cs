@@ -153,8 +153,7 @@ public class saveGame : MonoBehaviour {
 				MS.showPhoto = MS.photoNum;
 				MS.photoTex[i] = new Texture2D(1, 1);
 				MS.photoTex[i].LoadImage(File.ReadAllBytes(Application.dataPath + MS.dirTemp + i + ".jpg"));
-				Transform photo = null;
-				photo = Instantiate(photoPref, photoInv.transform.position, photoInv.transform.rotation) as Transform;
+				Transform photo = Instantiate(photoPref, photoInv.transform.position, photoInv.transform.rotation) as Transform;
 				photo.transform.parent = photoInv;
 				photo.transform.eulerAngles = new Vector3(90, 270, 0);
 				float divisor = (float) Screen.width/Screen.height;
@@ -164,8 +163,7 @@ public class saveGame : MonoBehaviour {
 				photo.transform.localScale = scaleChange;
 				photo.renderer.material.mainTexture = MS.photoTex[i];
 				yield return new WaitForSeconds(0.1f);
-				newPicture sNP = null;
-				sNP = photo.gameObject.GetComponent(typeof(newPicture)) as newPicture;
+				newPicture sNP = photo.gameObject.GetComponent(typeof(newPicture)) as newPicture;
 				sNP.myObjectShown[photoMeta1D[i]] = 1;
 			} else {
 				break;
@@ -233,8 +231,7 @@ public class saveGame : MonoBehaviour {
 		GameObject[] photos = GameObject.FindGameObjectsWithTag("photo");
 		photoMeta1D = new int[51];
 		foreach (GameObject myPhoto in photos) {
-			newPicture NP;
-			NP = myPhoto.gameObject.GetComponent(typeof(newPicture)) as newPicture;
+			newPicture NP = myPhoto.gameObject.GetComponent(typeof(newPicture)) as newPicture;
 			if (NP.myObjectShown[31] > 0) {
 			photoMeta1D[NP.myNum] = 31;
 			} else if (NP.myObjectShown[12] > 0) {

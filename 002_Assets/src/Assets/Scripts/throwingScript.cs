@@ -25,11 +25,8 @@ public class throwingScript : MonoBehaviour
 
 	   if (Time.time > nextFire && dist < actDist)
 	   {
-			float dist2;
-			dist2 = Vector3.Distance(PC.transform.position, transform.position);
-			force = forceAmt * dist2;
-			Transform myBall;
-			myBall = (Transform)Instantiate(thrownObject, transform.position, transform.rotation);
+			force = forceAmt * dist;
+			Transform myBall = (Transform)Instantiate(thrownObject, transform.position, transform.rotation);
 			myBall.rigidbody.AddForce (transform.forward * force); 
 			nextFire = (Time.time + fireRate);
 		}

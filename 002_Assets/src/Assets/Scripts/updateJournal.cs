@@ -25,10 +25,10 @@ public class updateJournal : MonoBehaviour
 			journalText.text += "This town was founded by a colony of witches escaping persecution, and most people here are probably descended from witches.\n\n"; 
 			journalText.text += "I’ve decided I’m going to try to get to know people by showing them the photos I take and asking them to talk about them (if I even run into anyone at this time of night).  I’ll take notes if anyone says something interesting.\n\n";
 			journalText.text += "I need to find Don Miguel Angel, a brujo (sorcerer) that owns a restaurant (!) and is going to be my point of contact.\n\n";
-			for (var q3 = 0; q3 < RJ.numEntries; q3++) { journalText.text += RJ.entry[q3]; }
+			for (var i = 0; i < RJ.numEntries; i++) { journalText.text += RJ.entry[i]; }
 			
 			todoText.text = "This is what I need to do now:\n\n";
-			for (var q4 = 0; q4 < RJ.numPossible; q4++) { todoText.text += RJ.items[q4]; todoText.text += "\n"; }
+			for (var i = 0; i < RJ.numPossible; i++) { todoText.text += RJ.items[i]; todoText.text += "\n"; }
 		}
 	}
 

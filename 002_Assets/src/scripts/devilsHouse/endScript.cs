@@ -186,10 +186,9 @@ public class endScript : MonoBehaviour
 				if(this.devilsHouse.transform.position.y > 24)
 				{
 				//devil's house goes down
-					float f = this.devilsHouse.transform.position.y - Time.deltaTime*1;
-					Vector3 horizontalTranslationE = this.devilsHouse.transform.position;
-					horizontalTranslationE.y = f;
-					this.devilsHouse.transform.position = horizontalTranslationE;
+					Vector3 housePosition = this.devilsHouse.transform.position;
+					housePosition.y = housePosition.y - Time.deltaTime*1;
+					this.devilsHouse.transform.position = housePosition;
 				}
 				//color change
 				this.colorTime=1-(this.colorEnd-Time.time)/this.duration;
@@ -211,10 +210,9 @@ public class endScript : MonoBehaviour
 				if(this.DH.transform.position.y < 39.53f)
 				{
 				//DH goes up
-					float g = this.DH.transform.position.y + Time.deltaTime*2;
-					Vector3 horizontalTranslationJ = this.DH.transform.position;
-					horizontalTranslationJ.y = g;
-					this.DH.transform.position = horizontalTranslationJ;
+					Vector3 dhPosition = this.DH.transform.position;
+					dhPosition.y = dhPosition.y + Time.deltaTime*2;
+					this.DH.transform.position = dhPosition;
 				}
 				else
 				{
@@ -233,10 +231,9 @@ public class endScript : MonoBehaviour
 					//BS goes up
 				if(this.BS.transform.position.y < 70)
 				{
-					float h = this.BS.transform.position.y + Time.deltaTime*5;
-					Vector3 horizontalTranslationH = this.BS.transform.position;
-					horizontalTranslationH.y = h;
-					this.BS.transform.position = horizontalTranslationH;
+					Vector3 bsPosition = this.BS.transform.position;
+					bsPosition.y = bsPosition.y + Time.deltaTime*5;
+					this.BS.transform.position = bsPosition;
 				}
 				if(this.moonSun.light.intensity < 1)
 				this.moonSun.light.intensity += Time.deltaTime/10;
@@ -291,10 +288,9 @@ public class endScript : MonoBehaviour
 			else if(this.MS.endState==11)
 			{
 				this.ftbA+=Time.deltaTime/this.duration;
-				float horizontalTranslationB2 = this.ftbA;
-				Color horizontalTranslationA2 = this.FTB.renderer.material.color;
-				horizontalTranslationA2.a = horizontalTranslationB2;
-				this.FTB.renderer.material.color = horizontalTranslationA2;
+				Color ftbColor = this.FTB.renderer.material.color;
+				ftbColor.a = this.ftbA;
+				this.FTB.renderer.material.color = ftbColor;
 				this.EFC.camera.backgroundColor = Color.Lerp(this.efcOriginal, this.efcColor, this.colorTime);
 				if(this.colorTime>=1 && this.ftbA>=1)
 				{
