@@ -14,7 +14,7 @@ public class deleteLabelUpdate : MonoBehaviour
 
 	public void Update()
 	{
-		DL.text = "Delete All (" + MS.photoNum + "/50)";
+		DL.text = "Delete All (" + MS.photoNum + "/" + MS.MAXPHOTO + ")";
 	}
 
 	public void Main()

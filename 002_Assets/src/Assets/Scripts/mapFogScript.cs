@@ -28,9 +28,9 @@ public class mapFogScript : MonoBehaviour {
 			if (PLAYER.transform.position.z > 0) {
 				PP = PLAYER.transform.position.z;
 				if (PP < 204) {
-					if (myX.localPosition.x < 755) {
+					if (myX.localPosition.x < farRight) {
 						pos = myX.localPosition;
-						pos.x = 755;
+						pos.x = farRight;
 						myX.localPosition = pos;
 					}
 				} else if (PP < 308) {

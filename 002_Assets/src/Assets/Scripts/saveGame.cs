@@ -229,7 +229,7 @@ public class saveGame : MonoBehaviour {
 
 	public void quit () {
 		GameObject[] photos = GameObject.FindGameObjectsWithTag("photo");
-		photoMeta1D = new int[51];
+		photoMeta1D = new int[MS.MAXPHOTO + 1];
 		foreach (GameObject myPhoto in photos) {
 			newPicture NP = myPhoto.gameObject.GetComponent(typeof(newPicture)) as newPicture;
 			if (NP.myObjectShown[31] > 0) {
