@@ -24,6 +24,19 @@ public class PeopleTests
 	}
 
 	[Fact]
+	public void APersonOutOfPhrasesHandsThePhotoToTheNarrator()
+	{
+		Play play = Play.NewGame();
+		play.Run("look tree01");
+		for (int i = 0; i < 4; i++) play.Run("press Fire1", "wait 1");
+		var lines = play.Run("look daughterWitch", "press e", "wait 0.1", "press right", "press right", "press right");
+		Assert.Contains("label phrase: You'd get more interesting pictures if you took them during the day.", lines);
+
+		narrativeHolder narrator = Play.Get<narrativeHolder>("mainScriptObject");
+		Assert.True(Enumerable.Range(0, 500).Count(i => narrator.getVerbing() == narrator.verbings.Last()) > 5);
+	}
+
+	[Fact]
 	public void TheStorytellerWantsTenPhotos()
 	{
 		Play play = Play.NewGame();

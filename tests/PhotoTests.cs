@@ -70,7 +70,9 @@ public class PhotoTests
 		for (int i = 3; i < 50; i++) play.Run("press Fire1", "wait 1");
 		play.Run("press Escape", "click arrowRight", "click arrowRight");
 		Assert.Equal(2, Play.MS.showPhoto);
+		UnityEngine.Texture2D last = Play.MS.photoTex[50];
 		Assert.Contains("label deleteAll: Delete All (49/50)", play.Run("click deleteThis", "wait 0.1"));
+		Assert.Same(last, Play.MS.photoTex[49]);
 		Assert.False(File.Exists(play.File("cameraTemp/photo50.jpg")));
 		Assert.Contains("label phrase: Have a kid tell you about the palm with seven heads.", play.Run("click continue", "look brujoMiguel", "press e", "wait 0.1"));
 

@@ -857,7 +857,7 @@ public class mainScript : MonoBehaviour {
 				leftToReorder = photoNum-showPhoto;
 				for(int i=showPhoto; i<MAXPHOTO; i++)
 				{
-					if(i<MAXPHOTO-1)
+					if(i<MAXPHOTO)
 					photoTex[i] = photoTex[i+1];//this process needs to be waited on
 				}
 				todoDone[10]=true;

@@ -1031,7 +1031,6 @@ public class narrativeHolder : MonoBehaviour
 		pTree = new string[] {
 			"Who are you going to show these pictures to?",
 			"Do you really think that anyone else is going to be interested in these pictures?",
-			null,
 			"You'd get more interesting pictures if you took them during the day.",
 			"That's a weird tree."
 		};
@@ -1147,7 +1146,7 @@ public class narrativeHolder : MonoBehaviour
 
 	public virtual string getVerbing()
 	{
-		int num = UnityEngine.Random.Range(0, verbings.Length - 1);
+		int num = UnityEngine.Random.Range(0, verbings.Length);
 		if (num == lastVerbing)
 		{
 			num++;
