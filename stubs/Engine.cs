@@ -172,6 +172,8 @@ namespace UnityEngine
 			invokes.Add(new Invocation { target = target, method = method, due = time + delay, repeat = repeat });
 		}
 
+		internal static void CancelInvokes(MonoBehaviour target) { invokes.RemoveAll(inv => inv.target == target); }
+
 		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			Coroutine co = new Coroutine { owner = owner, routine = routine };

@@ -145,6 +145,7 @@ namespace UnityEngine
 	{
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+		public void CancelInvoke() { Engine.CancelInvokes(this); }
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
 		public static void print(object message) { Debug.Log(message); }
 	}

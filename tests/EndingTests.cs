@@ -29,6 +29,7 @@ public class EndingTests
 		play.Run("goto devilsHouse", "wait 8", "goto taxiExit_devil");
 		var lines = play.Run("goto devilsHouse");
 		Assert.True(Play.MS.gameEnding);
+		int entries = Play.Get<realJournal>("mainScriptObject").numEntries;
 		Assert.Contains("sound endScriptHolder sad", lines);
 		Assert.Contains("screen: [fadeOut]", lines);
 		Assert.Contains("sound endScriptHolder fam", play.Run("wait 12"));
@@ -38,9 +39,13 @@ public class EndingTests
 		Assert.True(GameObject.Find("devilsHouseModel").transform.position.y < 36);
 		Assert.Contains("sound endScriptHolder sunrise", play.Run("wait 20"));
 		Assert.True(GameObject.Find("brujoDiskHolder").transform.position.y > 20);
+		for (int i = 0; i < 600 && Play.MS.endState < 11; i++) play.Run("wait 0.1");
+		play.Run("wait 2");
+		Assert.InRange(Play.Get<Camera>("endFlyCam").backgroundColor.a, 0.1f, 0.5f);
 		play.Run("wait 30");
 		Assert.StartsWith("brujoDiskHolder at (300.0, 70.0", play.Where("brujoDiskHolder"));
 		Assert.EndsWith(" active", play.Where("flythroughHolder"));
+		Assert.Equal(entries, Play.Get<realJournal>("mainScriptObject").numEntries);
 
 		AudioSource flyCam = Play.Get<AudioSource>("endFlyCam");
 		lines = play.Run("put flythroughHolder gameEnder");

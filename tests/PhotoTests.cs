@@ -36,6 +36,11 @@ public class PhotoTests
 		Assert.Contains("screen: " + Play.Tutorial.tutText[5], lines);
 		Assert.Equal(50, Play.MS.photoNum);
 		Assert.False(File.Exists(play.File("cameraTemp/photo51.jpg")));
+
+		play.Run("press Escape", "click quit", "click quitYes");
+		Play second = new Play(play.Folder);
+		second.Run("click oldGame", "wait 7");
+		Assert.Equal(50, Play.MS.photoNum);
 	}
 
 	[Fact]

@@ -86,6 +86,7 @@ public class realJournal : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		if(MS.gameEnding) {
+			CancelInvoke();
 			enabled = false;
 		}
 	}

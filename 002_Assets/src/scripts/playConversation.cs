@@ -933,29 +933,29 @@ public class playConversation : MonoBehaviour
 						nextPhrase = Time.time + phraseTime;
 						conv.speaker = 1;
 						conv.text="You know we have another leak in the roof.";}
-					else if(convPart==14){
+					else if(convPart==15){
 						convPart=convPart+1;
 						nextPhrase = Time.time + pauseTime;
 						conv.text=" ";}
-					else if(convPart==15){
+					else if(convPart==16){
 						convPart=convPart+1;
 						nextPhrase = Time.time + phraseTime;
 						conv.speaker = 0;
 						conv.text="Wait... what?";}
-					else if(convPart==16){
+					else if(convPart==17){
 						convPart=convPart+1;
 						nextPhrase = Time.time + pauseTime;
 						conv.text=" ";}
-					else if(convPart==17){
+					else if(convPart==18){
 						convPart=convPart+1;
 						nextPhrase = Time.time + phraseTime/2;
 						conv.speaker = 0;
 						conv.text="Oh.";}
-					else if(convPart==18){
+					else if(convPart==19){
 						convPart=convPart+1;
 						nextPhrase = Time.time + pauseTime*2;
 						conv.text=" ";}
-					else if(convPart==19){
+					else if(convPart==20){
 						whichConv=0;
 						conv.text=" ";
 						convEnded=true;
@@ -1040,20 +1040,20 @@ public class playConversation : MonoBehaviour
 						nextPhrase = Time.time + phraseTime;
 						conv.speaker = 1;
 						conv.text="What was I looking for? Oh yeah.";}
-					else if(convPart==14){
+					else if(convPart==15){
 						convPart=convPart+1;
 						nextPhrase = Time.time + pauseTime*2;
 						conv.text=" ";}
-					else if(convPart==15){
+					else if(convPart==16){
 						convPart=convPart+1;
 						nextPhrase = Time.time + phraseTime;
 						conv.speaker = 1;
 						conv.text="Sorry you saw a face.";}
-					else if(convPart==16){
+					else if(convPart==17){
 						convPart=convPart+1;
 						nextPhrase = Time.time + pauseTime*2;
 						conv.text=" ";}
-					else if(convPart==17){
+					else if(convPart==18){
 						whichConv=0;
 						conv.text=" ";
 						convEnded=true;

@@ -147,7 +147,7 @@ public class saveGame : MonoBehaviour {
 		ES.loadEventStates();
 		if (MS.skeletaxiArrived) skeleTaxiDo.skeleTaxiAppear();
 
-		for (int i = 1; i < MS.MAXPHOTO; i++) {
+		for (int i = 1; i <= MS.MAXPHOTO; i++) {
 			if(File.Exists(Application.dataPath + MS.dirTemp + i + ".jpg")) {
 				MS.photoNum = MS.photoNum + 1;
 				MS.showPhoto = MS.photoNum;

@@ -287,6 +287,7 @@ public class endScript : MonoBehaviour
 			}
 			else if(this.MS.endState==11)
 			{
+				this.colorTime=1-(this.colorEnd-Time.time)/this.duration;
 				this.ftbA+=Time.deltaTime/this.duration;
 				Color ftbColor = this.FTB.renderer.material.color;
 				ftbColor.a = this.ftbA;

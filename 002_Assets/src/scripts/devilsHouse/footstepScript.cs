@@ -71,6 +71,8 @@ public class footstepScript : MonoBehaviour
 			//state isn't pause, make sure
 			if(Time.timeScale==1 && !this.MS.gameEnding && this.taxiRoute.state < 3)
 			this.walking=true;
+			else
+			this.walking=false;
 		}
 		else
 		{
@@ -83,7 +85,7 @@ public class footstepScript : MonoBehaviour
 			//if the increment time is greater than the current game time, play sound
 			if(Time.time > nextSound)
 			{
-				int a = Random.Range(0, this.numAudio-1);
+				int a = Random.Range(0, this.numAudio);
 				if(a==0)
 				{
 					if(this.location==1)
