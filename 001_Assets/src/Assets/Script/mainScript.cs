@@ -857,7 +857,6 @@ public class mainScript : MonoBehaviour {
 				leftToReorder = photoNum-showPhoto;
 				for(int i=showPhoto; i<MAXPHOTO; i++)
 				{
-					if(i<MAXPHOTO)
 					photoTex[i] = photoTex[i+1];//this process needs to be waited on
 				}
 				todoDone[10]=true;
